@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class sahneYoneticisi : MonoBehaviour {
+
+    GameObject aktifAraba;
+    EnterExitCar script_enterExit;
+    CarController script_carControl;
+
+	// Use this for initialization
+	void Start () {
+
+        // -1 equals SleepTimeout.NeverSleep, which keeps the screen awake during play.
+        Screen.sleepTimeout = -1;
+
+        // Needs an object tagged Player that holds a CarController and has an EnterExitCar child.
+        aktifAraba = GameObject.FindGameObjectWithTag("Player");
+        script_enterExit = aktifAraba.GetComponentInChildren<EnterExitCar>();
+        script_carControl = aktifAraba.GetComponent<CarController>();
+    }
+
+    void arabayiBirak()
+    {
+        script_enterExit.kullanmayiBirak();
+    }
+
+    public void vites_degistirme()
+    {
+        script_carControl.vites();
+    }
+
+    public void direksiyon_pasif()
+    {
+        script_carControl.canControl = false;
+    }
+}
