@@ -112,7 +112,7 @@ public class anaMenu : MonoBehaviour {
 
     public void seviyeYukle(int yuklenecekSeviye)
     {
-        intMGS durum = prefsMGS.GetInt("seviye_durumu");
+        intMGS durum = prefsMGS.GetInt("seviye_durumu", 1);
         if (yuklenecekSeviye <= durum)
         {
             Application.LoadLevel(yuklenecekSeviye);            

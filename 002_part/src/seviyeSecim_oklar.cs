@@ -23,11 +23,9 @@ public class seviyeSecim_oklar : MonoBehaviour {
 			panel_numarasi = 2;
 			ok_geri.SetActive (true);
 		} else if (seviye_durumu <= 40 && seviye_durumu > 30) {
-			// Panels 3 and 4 both hide the forward arrow, although stepping forward only allows
-			// moving from panel 3 to 4.
+			// Only panel 4, the last, hides the forward arrow.
 			panel_numarasi = 3;
 			ok_geri.SetActive (true);
-			ok_ileri.SetActive (false);
 		} else if (seviye_durumu <= 50 && seviye_durumu > 40) {
 			panel_numarasi = 4;
 			ok_geri.SetActive (true);

@@ -30,7 +30,7 @@ public class seviyeSecimi : MonoBehaviour {
 			int curValue = prefsMGS.GetInt ("yildizlar_" + seviye_numarasi);
 
 			// A level is clickable only up to the highest level reached in "seviye_durumu".
-			if (seviye_numarasi <= prefsMGS.GetInt ("seviye_durumu")) {//her seviyeye tıklanabilir var mı kontrol ediyor.
+			if (seviye_numarasi <= prefsMGS.GetInt ("seviye_durumu", 1)) {//her seviyeye tıklanabilir var mı kontrol ediyor.
 				gameObject.GetComponent<Button> ().interactable = true;
 				if (curValue > 0) {//seviyelere göre yıldızları kontrol ediyor.
 					yildizlar [curValue-1].SetActive (true);
