@@ -97,9 +97,9 @@ namespace Example
 			AudioSource audio = o.GetComponent<AudioSource>();
 			if (audio != null && audio.isPlaying) s.Append(" playing " + audio.clip.name);
 			if (o.GetComponent<Tonemapping>() != null) s.Append(o.GetComponent<Tonemapping>().enabled ? " effects on" : " effects off");
-			Collider collider = o.GetComponent<Collider>();
-			if (collider != null && !collider.isTrigger && o.layer == 8)
-				s.Append(string.Format(CultureInfo.InvariantCulture, " at ({0:0.0}, {1:0.0}) facing {2:0.0}", o.transform.position.x, o.transform.position.z, o.transform.eulerAngles.y));
+			Vector3 at = o.transform.position;
+			if (o.GetComponent<Collider>() != null || at.x != 0 || at.z != 0 || o.transform.eulerAngles.y != 0)
+				s.Append(string.Format(CultureInfo.InvariantCulture, " at ({0:0.0}, {1:0.0}) facing {2:0.0}", at.x, at.z, o.transform.eulerAngles.y));
 			Console.WriteLine(s);
 			for (int i = 0; i < o.transform.childCount; i++) Show(o.transform.GetChild(i).gameObject, indent + "  ");
 		}
