@@ -111,7 +111,7 @@ public class LevelTests
 		Game.Place(10, -5, 0);
 		Game.Run("gas 1", "wait 0.5");
 		Assert.Equal(50, (int)prefsMGS.GetInt("HS_Sedan"));
-		Assert.StartsWith("Damage level", Game.Find<Text>("carpma_yazisi").text);
+		Assert.Contains(Game.Find<Text>("carpma_yazisi").text, new[] { "Damage level of the car at max, you must get it repaired!", "Vehicle control is become difficult, you should get it repaired now.", "It is time to repair the car by sparing no expense.", "The car was crying... \"Fix me\" it was saying..." });
 	}
 
 	[Fact]
