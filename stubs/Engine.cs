@@ -16,7 +16,7 @@ namespace UnityEngine
 		static readonly List<string> sceneNames = new List<string>();
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
-		static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+		internal static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static bool building;
 		static string pending;
 		internal static string sceneName;
@@ -70,16 +70,6 @@ namespace UnityEngine
 				if (b.gameObject.activeInHierarchy) Wake(b);
 		}
 
-		internal static void Remove(GameObject go)
-		{
-			foreach (Transform t in go.transform.children.ToArray()) Remove(t.gameObject);
-			go.transform.SetParent(null);
-			objects.Remove(go);
-			go.destroyed = true;
-			foreach (Component c in go.components)
-				if (c is MonoBehaviour b) { b.StopAllCoroutines(); behaviours.Remove(b); }
-		}
-
 		// Awake once, then OnEnable, then Start before the behaviour's first Update.
 		internal static void Wake(MonoBehaviour b)
 		{
@@ -89,7 +79,7 @@ namespace UnityEngine
 				b.awoken = true;
 				Send(b, "Awake");
 			}
-			if (b.isActiveAndEnabled && !b.destroyed)
+			if (b.isActiveAndEnabled)
 			{
 				Send(b, "OnEnable");
 				if (!b.started && !starting.Contains(b)) starting.Add(b);
@@ -106,7 +96,7 @@ namespace UnityEngine
 				starting.Clear();
 				foreach (MonoBehaviour b in now)
 				{
-					if (b.started || !b.isActiveAndEnabled || b.destroyed) continue;
+					if (b.started || !b.isActiveAndEnabled) continue;
 					b.started = true;
 					Send(b, "Start");
 				}
@@ -131,7 +121,7 @@ namespace UnityEngine
 		static void Each(string message)
 		{
 			foreach (MonoBehaviour b in behaviours.ToArray())
-				if (b.started && b.isActiveAndEnabled && !b.destroyed) Send(b, message);
+				if (b.started && b.isActiveAndEnabled) Send(b, message);
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
@@ -191,7 +181,5 @@ namespace UnityEngine
 				foreach (Component c in o.components)
 					if (c is T t) yield return t;
 		}
-
-		internal static HashSet<(Collider, Collider)> Touching { get { return touching; } }
 	}
 }

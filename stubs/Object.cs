@@ -12,14 +12,6 @@ namespace UnityEngine
 		public string name;
 		internal bool destroyed;
 
-		public static void Destroy(Object obj)
-		{
-			GameObject go = obj as GameObject;
-			if (go != null) Engine.Remove(go);
-			else if (obj is Component c) c.gameObject.components.Remove(c);
-			obj.destroyed = true;
-		}
-
 		public static T Instantiate<T>(T original) where T : Object
 		{
 			GameObject go = original as GameObject;
@@ -40,8 +32,6 @@ namespace UnityEngine
 				Copy(child.gameObject, copy.transform).active = child.gameObject.active;
 			return copy;
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object

@@ -16,7 +16,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider;
-		public GameObject gameObject { get { return collider.gameObject; } }
 		public Vector3 relativeVelocity;
 	}
 
@@ -53,7 +52,7 @@ namespace UnityEngine
 			foreach (Collider c in Active()) c.lastPosition = c.transform.position;
 			fixedUpdate();
 			List<Collider> active = Active();
-			HashSet<(Collider, Collider)> touching = Engine.Touching;
+			HashSet<(Collider, Collider)> touching = Engine.touching;
 			touching.RemoveWhere(p => !active.Contains(p.Item1) || !active.Contains(p.Item2));
 			for (int i = 0; i < active.Count; i++)
 				for (int j = i + 1; j < active.Count; j++)

@@ -13,7 +13,6 @@ namespace UnityEngine
 		static double now;
 		public static float timeScale = 1f;
 		public static float deltaTime { get; private set; }
-		public static float time { get { return (float)now; } }
 		public static double timeAsDouble { get { return now; } }
 		public static int frameCount { get; private set; }
 
