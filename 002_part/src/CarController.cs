@@ -13,7 +13,12 @@ public class CarController : MonoBehaviour {
 	const float azami_hiz = 10f;//tam gazda m/s
 	const float donus_hizi = 45f;//tam direksiyon ve tam hızda derece/s
 	bool geri;
+	bool egim;//kontrol_tipi 1: telefonu eğerek
 	float hiz;
+
+	void Start () {
+		egim = PlayerPrefs.GetInt ("kontrol_tipi") == 1;
+	}
 
 	public void vites() {
 		geri = !geri;
@@ -22,7 +27,7 @@ public class CarController : MonoBehaviour {
 	void FixedUpdate () {
 		hiz = 0;
 		if (canControl) {
-			float direksiyon = PlayerPrefs.GetInt ("kontrol_tipi") == 1 ? Input.acceleration.x : Input.GetAxis ("Horizontal");
+			float direksiyon = egim ? Input.acceleration.x : Input.GetAxis ("Horizontal");
 			hiz = Input.GetAxis ("Vertical") * azami_hiz * (geri ? -1 : 1);
 			// Dönüş hızla orantılı, geri giderken ters yöne döner.
 			transform.Rotate (0, direksiyon * donus_hizi * hiz / azami_hiz * Time.deltaTime, 0);
