@@ -70,6 +70,7 @@ public class ResultsTests
 	public void Level30WantsABoughtCarBeforeTheNextLevel()
 	{
 		Finish(30, 100, 106);
+		Assert.Equal(31, (int)prefsMGS.GetInt("seviye_durumu"));
 		Assert.False(Next);
 		Assert.NotNull(Game.Find("aracistek_penceresi"));
 		Finish(30, 100, 106, () => prefsMGS.SetInt("GPGS_galerici", 1));
