@@ -14,7 +14,6 @@ public class CarController : MonoBehaviour {
 	const float donus_hizi = 45f;//tam direksiyon ve tam hızda derece/s
 	bool geri;
 	bool egim;//kontrol_tipi 1: telefonu eğerek
-	float hiz;
 
 	void Start () {
 		egim = PlayerPrefs.GetInt ("kontrol_tipi") == 1;
@@ -25,7 +24,7 @@ public class CarController : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		hiz = 0;
+		float hiz = 0;
 		if (canControl) {
 			float direksiyon = egim ? Input.acceleration.x : Input.GetAxis ("Horizontal");
 			hiz = Input.GetAxis ("Vertical") * azami_hiz * (geri ? -1 : 1);
