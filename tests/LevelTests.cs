@@ -69,17 +69,15 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void TheAngleWindowsAndTheCountdownCancelledByADropTo80()
+	public void TheAngleWindowsAndLeavingTheSpotBeforeTwoSecondsCancelsTheCountdown()
 	{
 		Game.Level(3);
 		Game.Park(293);
 		Assert.Equal("%80", Game.Find<Text>("park_yuzdesi").text);
 		Game.Park(113);
 		Assert.Equal("%100", Game.Find<Text>("park_yuzdesi").text);
-		Game.Run("wait 1");
-		Car.eulerAngles = new Vector3(0, 200, 0);
-		Game.Run("wait 3");
-		Assert.Equal("%80", Game.Find<Text>("park_yuzdesi").text);
+		Game.Run("wait 1", "gas 1", "wait 0.5", "gas 0", "wait 3");
+		Assert.Null(Game.Find("park_yuzdesi"));
 		Assert.Null(Game.Find("sonuc_ekrani"));
 		Assert.Null(Game.Find("sure_dis"));
 
