@@ -93,7 +93,8 @@ namespace Example
 			Image image = o.GetComponent<Image>();
 			if (image != null) s.Append(" fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture));
 			Animator animator = o.GetComponent<Animator>();
-			if (animator != null && string.Join(", ", animator.trueBools) != "") s.Append(" {" + string.Join(", ", animator.trueBools) + "}");
+			string flags = animator == null ? "" : string.Join(", ", animator.trueBools);
+			if (flags != "") s.Append(" {" + flags + "}");
 			AudioSource audio = o.GetComponent<AudioSource>();
 			if (audio != null && audio.isPlaying) s.Append(" playing " + audio.clip.name);
 			if (o.GetComponent<Tonemapping>() != null) s.Append(o.GetComponent<Tonemapping>().enabled ? " effects on" : " effects off");

@@ -144,10 +144,9 @@ namespace UnityEngine
 			try { more = c.routine.MoveNext(); }
 			catch (Exception e) { Debug.LogException(e); more = false; }
 			if (!more) { c.done = true; return; }
-			c.frame = Time.frameCount;
 			WaitForSeconds wait = c.routine.Current as WaitForSeconds;
+			c.frame = wait == null ? Time.frameCount : -1;
 			c.resumeAt = wait == null ? 0 : Time.timeAsDouble + wait.seconds - 1e-6;
-			if (wait != null) c.frame = -1;
 		}
 
 		internal static MethodInfo Find(Type type, string name, int parameters)
@@ -169,7 +168,7 @@ namespace UnityEngine
 			catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
 		}
 
-		internal static void SendToObject(GameObject go, string message, object argument)
+		internal static void SendToObject(GameObject go, string message, object argument = null)
 		{
 			foreach (Component c in go.components.ToArray())
 				if (c is MonoBehaviour b) Send(b, message, argument);

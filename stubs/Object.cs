@@ -117,11 +117,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public void SendMessage(string methodName)
-		{
-			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour b) Engine.Send(b, methodName);
-		}
+		public void SendMessage(string methodName) { Engine.SendToObject(this, methodName); }
 
 		public static GameObject Find(string name)
 		{
