@@ -89,7 +89,6 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.Advance();
-			if (Time.timeScale != 0) Physics.Step(() => Each("FixedUpdate"));
 			while (starting.Count > 0)
 			{
 				MonoBehaviour[] now = starting.ToArray();
@@ -101,6 +100,7 @@ namespace UnityEngine
 					Send(b, "Start");
 				}
 			}
+			if (Time.timeScale != 0) Physics.Step(() => Each("FixedUpdate"));
 			Each("Update");
 			foreach (Coroutine c in coroutines.ToArray())
 			{

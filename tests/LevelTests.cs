@@ -31,7 +31,7 @@ public class LevelTests
 	{
 		Game.Level(2);
 		Game.Run("gas 1", "wait 1");
-		Assert.Equal(10f, Car.position.z, 3);
+		Assert.Equal(10.2f, Car.position.z, 3);
 		Game.Run("gas 0", "steer 1", "gas 0.5", "wait 0.98");
 		Assert.Equal(22.5f, Car.eulerAngles.y, 3);
 		Game.Run("steer 0", "click vites");

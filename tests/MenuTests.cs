@@ -64,6 +64,7 @@ public class MenuTests
 		Assert.Equal(7, (int)prefsMGS.GetInt("mevcut_seviye"));
 		Game.Run("wait 0.1");
 		Assert.Null(Game.Find("park_alani"));
+		Assert.Null(Game.Find("park_yuzdesi"));
 	}
 
 	[Fact]
@@ -128,7 +129,7 @@ public class MenuTests
 		Assert.Null(Game.Find("menu_araba_0"));
 		Color colour = Game.Find<MeshRenderer>("menu_araba_2").material.color;
 		Assert.Equal((0.5f, 0.25f, 1f), (colour.r, colour.g, colour.b));
-		Game.Run("wait 0.1", "swipe 100");
+		Game.Run("swipe 100");
 		Assert.Equal(320f, Game.Find("Dondurucu").transform.eulerAngles.y, 3);
 		Game.Run("click ayarlar", "wait 0.5", "swipe 100");
 		Assert.Equal(320f, Game.Find("Dondurucu").transform.eulerAngles.y, 3);
