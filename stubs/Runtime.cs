@@ -134,6 +134,7 @@ namespace UnityEngine
 	}
 
 	public class HideInInspector : Attribute { }
+	[AttributeUsage(AttributeTargets.Field)]
 	public class SerializeField : Attribute { }
 
 	[AttributeUsage(AttributeTargets.Class)]

@@ -8,7 +8,7 @@ byte[] toEncryptArray; try { toEncryptArray=System.Convert.FromBase64String(toDe
 RijndaelManaged rDel=new RijndaelManaged(); rDel.Key=keyArray; rDel.Mode=CipherMode.ECB; rDel.Padding=PaddingMode.PKCS7;
 ICryptoTransform cTransform=rDel.CreateDecryptor(); byte[] resultArray=cTransform.TransformFinalBlock(toEncryptArray,0,toEncryptArray.Length);
 return System.Text.Encoding.UTF8.GetString(resultArray); } } [System.Serializable]
-public struct floatMGS { private string crypted; [SerializeField]
+public struct floatMGS { [SerializeField] private string crypted;
 public floatMGS(float f){ crypted=MGSecurity.Encrypt(f.ToString()); } public static implicit operator floatMGS(float value){
 return new floatMGS(value); } public static implicit operator float(floatMGS a){ return a.Get(); } public static floatMGS operator ++(floatMGS a){
 return (floatMGS)(a.Get()+1f); } public static floatMGS operator --(floatMGS a){ return (floatMGS)(a.Get()-1f); }

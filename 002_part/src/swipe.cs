@@ -20,7 +20,7 @@ public class swipe : MonoBehaviour
         kamera = GetComponent<Camera>();
 	}
 	
-    void FixedUpdate()
+    void Update()
     {
         if (Input.touchCount > 0)
         {
