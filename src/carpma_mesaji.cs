@@ -65,8 +65,8 @@ public class carpma_mesaji : MonoBehaviour {
 	/// messages empty. A language change needs this called again.
 	/// </summary>
 	public void dil_degistir() {
-		int count = PlayerPrefs.GetInt("Dil");
-		switch(count)
+		int dil = PlayerPrefs.GetInt("Dil");
+		switch(dil)
 		{
 		case 0:
 			s_dusukhiz[0] = "A small scratch. Get looked at anytime.";

@@ -10,16 +10,16 @@ public class gorsel_efektler : MonoBehaviour {
 	/// turned off and lights marked light_kontrol stay on but light nothing.
 	/// </summary>
 	void Awake () {
-		int count = PlayerPrefs.GetInt ("grafik_seviyesi");
-		if (count == 3 && GetComponent<Tonemapping>() != null) {//grafik oyunda ishdr dışında ise çalışmıyor
+		int grafik_seviyesi = PlayerPrefs.GetInt ("grafik_seviyesi");
+		if (grafik_seviyesi == 3 && GetComponent<Tonemapping>() != null) {//grafik oyunda ishdr dışında ise çalışmıyor
 			gameObject.GetComponent<Tonemapping> ().enabled = true;
 			// BloomOptimized is assumed to be on every object that has Tonemapping.
 			gameObject.GetComponent<BloomOptimized> ().enabled = true;
 		}
-		if (count<=1 && GetComponent<Light>() != null && !light_kontrol) {//grafik seviyesine göre ışıklarının calısma durumları
+		if (grafik_seviyesi<=1 && GetComponent<Light>() != null && !light_kontrol) {//grafik seviyesine göre ışıklarının calısma durumları
 			GetComponent<Light>().enabled = false;
 		}
-		if (light_kontrol && count <= 1) {
+		if (light_kontrol && grafik_seviyesi <= 1) {
 			GetComponent<Light>().cullingMask = 0;
 		}
 	}

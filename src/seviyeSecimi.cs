@@ -27,13 +27,13 @@ public class seviyeSecimi : MonoBehaviour {
 		if (!serbestMod) {
 			// Stars are 1 to 3 under "yildizlar_" plus the level number; 0 means none, and only
 			// one star object is turned on, the one at index value minus 1.
-			int curValue = prefsMGS.GetInt ("yildizlar_" + seviye_numarasi);
+			int yildiz_durumu = prefsMGS.GetInt ("yildizlar_" + seviye_numarasi);
 
 			// A level is clickable only up to the highest level reached in "seviye_durumu".
 			if (seviye_numarasi <= prefsMGS.GetInt ("seviye_durumu", 1)) {//her seviyeye tıklanabilir var mı kontrol ediyor.
 				gameObject.GetComponent<Button> ().interactable = true;
-				if (curValue > 0) {//seviyelere göre yıldızları kontrol ediyor.
-					yildizlar [curValue-1].SetActive (true);
+				if (yildiz_durumu > 0) {//seviyelere göre yıldızları kontrol ediyor.
+					yildizlar [yildiz_durumu-1].SetActive (true);
 				}
 			} else {
 				gameObject.GetComponent<Button> ().interactable = false;
