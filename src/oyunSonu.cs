@@ -75,7 +75,7 @@ public class oyunSonu : MonoBehaviour
 
         while (zamanlayici > 0)
         {
-            text_toplampara.text = string.Empty + "" + toplam_para;
+            text_toplampara.text = "" + toplam_para;
             text_kalansure.text = "+" + kalan_sure_parasi;
             text_yuksekhiz.text = "+" + yuksek_hiz_parasi;
             text_ilkdefa.text = "+" + ilk_oynama_parasi;
