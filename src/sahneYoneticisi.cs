@@ -9,8 +9,8 @@ public class sahneYoneticisi : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        // -1 equals SleepTimeout.NeverSleep, which keeps the screen awake during play.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen awake during play.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         // Needs an object tagged Player that holds a CarController and has an EnterExitCar child.
         aktifAraba = GameObject.FindGameObjectWithTag("Player");
