@@ -11,24 +11,24 @@ return System.Text.Encoding.UTF8.GetString(resultArray); } } [System.Serializabl
 public struct floatMGS { [SerializeField] private string crypted;
 public floatMGS(float f){ crypted=MGSecurity.Encrypt(f.ToString()); } public static implicit operator floatMGS(float value){
 return new floatMGS(value); } public static implicit operator float(floatMGS a){ return a.Get(); } public static floatMGS operator ++(floatMGS a){
-return (floatMGS)(a.Get()+1f); } public static floatMGS operator --(floatMGS a){ return (floatMGS)(a.Get()-1f); }
-public static floatMGS operator +(floatMGS a, float b){ return (floatMGS)(a.Get()+b); } public static floatMGS operator -(floatMGS a, float b){
-return (floatMGS)(a.Get()-b); } public static floatMGS operator *(floatMGS a, float b){ return (floatMGS)(a.Get()*b); }
-public static floatMGS operator /(floatMGS a, float b){ return (floatMGS)(a.Get()/b); } public static floatMGS operator %(floatMGS a, float b){
-return (floatMGS)(a.Get()%b); } public static floatMGS operator +(floatMGS a, floatMGS b){ return (floatMGS)(a.Get()+b.Get()); }
-public static floatMGS operator -(floatMGS a, floatMGS b){ return (floatMGS)(a.Get()-b.Get()); } public static floatMGS operator *(floatMGS a, floatMGS b){
-return (floatMGS)(a.Get()*b.Get()); } public static floatMGS operator /(floatMGS a, floatMGS b){ return (floatMGS)(a.Get()/b.Get()); }
-public static floatMGS operator %(floatMGS a, floatMGS b){ return (floatMGS)(a.Get()%b.Get()); } public override string ToString(){
+return a.Get()+1f; } public static floatMGS operator --(floatMGS a){ return a.Get()-1f; }
+public static floatMGS operator +(floatMGS a, float b){ return a.Get()+b; } public static floatMGS operator -(floatMGS a, float b){
+return a.Get()-b; } public static floatMGS operator *(floatMGS a, float b){ return a.Get()*b; }
+public static floatMGS operator /(floatMGS a, float b){ return a.Get()/b; } public static floatMGS operator %(floatMGS a, float b){
+return a.Get()%b; } public static floatMGS operator +(floatMGS a, floatMGS b){ return a.Get()+b.Get(); }
+public static floatMGS operator -(floatMGS a, floatMGS b){ return a.Get()-b.Get(); } public static floatMGS operator *(floatMGS a, floatMGS b){
+return a.Get()*b.Get(); } public static floatMGS operator /(floatMGS a, floatMGS b){ return a.Get()/b.Get(); }
+public static floatMGS operator %(floatMGS a, floatMGS b){ return a.Get()%b.Get(); } public override string ToString(){
 return Get().ToString("0"); } private float Get(){ if(string.IsNullOrEmpty(crypted)) return 0; float i=0; float.TryParse(MGSecurity.Decrypt(crypted), out i);
 return i; } } [System.Serializable]
 public struct intMGS { private string crypted; public intMGS(int i){ crypted=MGSecurity.Encrypt(i.ToString()); }
 public static implicit operator intMGS(int value){ return new intMGS(value); } public static implicit operator int(intMGS a){ return a.Get(); }
-public static intMGS operator ++(intMGS a){ return (intMGS)(a.Get()+1); } public static intMGS operator --(intMGS a){ return (intMGS)(a.Get()-1); }
-public static intMGS operator +(intMGS a, int b){ return (intMGS)(a.Get()+b); } public static intMGS operator -(intMGS a, int b){ return (intMGS)(a.Get()-b); }
-public static intMGS operator *(intMGS a, int b){ return (intMGS)(a.Get()*b); } public static intMGS operator /(intMGS a, int b){ return (intMGS)(a.Get()/b); }
-public static intMGS operator %(intMGS a, int b){ return (intMGS)(a.Get()%b); } public static intMGS operator +(intMGS a, intMGS b){ return (intMGS)(a.Get()+b.Get()); }
-public static intMGS operator -(intMGS a, intMGS b){ return (intMGS)(a.Get()-b.Get()); } public static intMGS operator *(intMGS a, intMGS b){ return (intMGS)(a.Get()*b.Get()); }
-public static intMGS operator /(intMGS a, intMGS b){ return (intMGS)(a.Get()/b.Get()); } public static intMGS operator %(intMGS a, intMGS b){ return (intMGS)(a.Get()%b.Get()); }
+public static intMGS operator ++(intMGS a){ return a.Get()+1; } public static intMGS operator --(intMGS a){ return a.Get()-1; }
+public static intMGS operator +(intMGS a, int b){ return a.Get()+b; } public static intMGS operator -(intMGS a, int b){ return a.Get()-b; }
+public static intMGS operator *(intMGS a, int b){ return a.Get()*b; } public static intMGS operator /(intMGS a, int b){ return a.Get()/b; }
+public static intMGS operator %(intMGS a, int b){ return a.Get()%b; } public static intMGS operator +(intMGS a, intMGS b){ return a.Get()+b.Get(); }
+public static intMGS operator -(intMGS a, intMGS b){ return a.Get()-b.Get(); } public static intMGS operator *(intMGS a, intMGS b){ return a.Get()*b.Get(); }
+public static intMGS operator /(intMGS a, intMGS b){ return a.Get()/b.Get(); } public static intMGS operator %(intMGS a, intMGS b){ return a.Get()%b.Get(); }
 public override string ToString(){ return Get().ToString("0"); } private int Get(){ if(string.IsNullOrEmpty(crypted)) return 0; int i=0; int.TryParse(MGSecurity.Decrypt(crypted), out i);
 return i; } } public class prefsMGS { public static void DeleteAll(){ PlayerPrefs.DeleteAll(); } public static void DeleteKey(string key){
 PlayerPrefs.DeleteKey(key); } public static floatMGS GetFloat(string key){ return GetFloat(key,0f); } public static floatMGS GetFloat(string key, float defaultValue){
@@ -45,5 +45,5 @@ PlayerPrefs.SetString(key, c); } public static void SetString(string key, string
 PlayerPrefs.SetString(key, c); } } [System.Serializable]
 public struct stringMGS { private string crypted; public stringMGS(string s){ crypted=MGSecurity.Encrypt(s); } public static implicit operator stringMGS(string value){
 return new stringMGS(value); } public static implicit operator string(stringMGS a){ return a.Get(); } public static stringMGS operator +(stringMGS a, string b){
-return (stringMGS)(a.Get()+b); } public override string ToString(){ return Get().ToString(); } private string Get(){
+return a.Get()+b; } public override string ToString(){ return Get().ToString(); } private string Get(){
 if(string.IsNullOrEmpty(crypted)) return ""; return MGSecurity.Decrypt(crypted); } } }
